@@ -1,0 +1,9 @@
+namespace VMSManagedDevices
+{
+    /// <summary>
+    /// A named counter.
+    /// </summary>
+    public class Counter : IdTitle
+    {
+    }
+}

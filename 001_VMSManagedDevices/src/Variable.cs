@@ -1,0 +1,9 @@
+namespace VMSManagedDevices
+{
+  /// <summary>
+  /// A named value.
+  /// </summary>
+  public class Variable : IdTitle
+  {
+  }
+}
