@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace VMSManagedDevices.Serialization.Data
 {
-    using ObjectExtensions;
+    using static ObjectExtensions;
     using System.Linq;
 
     #region Complex types
