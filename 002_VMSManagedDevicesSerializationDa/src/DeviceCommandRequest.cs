@@ -10,12 +10,12 @@ namespace VMSManagedDevices.Serialization.Data
 		public object Request { get; set; }
 
 		/// <summary>
-		/// Returns the enum default when the key is missing or unreadable, because the non-nullable
-		/// cast unboxes null that way.
+		/// Returns the enum default when the key is missing or unreadable: the value is read as
+		/// nullable, so the cast does not unbox null.
 		/// </summary>
 		public static DeviceCommand ParseDeviceCommand(string request)
 		{
-			return ConfigSerializer.Default.GetElement<DeviceCommand>(request, "DeviceCommand");
+			return ConfigSerializer.Default.GetElement<DeviceCommand?>(request, "DeviceCommand") ?? default;
 		}
 
 		public static T ParseRequest<T>(string request)
