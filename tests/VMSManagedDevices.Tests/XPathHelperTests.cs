@@ -11,7 +11,7 @@ namespace VMSManagedDevices.Tests
     public class XPathHelperTests
     {
         private static readonly XPathHelper Event = new XPathHelper(XDocument.Parse(
-            "<Notify><tt:Message xmlns:tt=\"urn:test:schema\">" +
+            "<Notify xmlns=\"urn:test:notify\"><tt:Message xmlns:tt=\"urn:test:schema\">" +
             "<tt:Source><tt:SimpleItem Name=\"VideoSourceToken\" Value=\"vs1\"/></tt:Source>" +
             "<tt:Data><tt:SimpleItem Name=\"State\" Value=\"true\"/></tt:Data>" +
             "</tt:Message></Notify>"));

@@ -19,8 +19,9 @@ namespace VMSManagedDevices.Serialization
 		#region Methods
 
 		/// <summary>
-		/// Registers every namespace declaration found anywhere in the tree under its local name; a
-		/// prefix declared twice ends up with the last value visited.
+		/// Registers every namespace declaration found anywhere in the tree under its local name, a
+		/// default declaration (xmlns="...") under the empty prefix; a prefix declared twice ends up
+		/// with the last value visited.
 		/// </summary>
 		public static void AddNamespaces(XElement element, XmlNamespaceManager namespaceManager)
 		{
@@ -32,7 +33,7 @@ namespace VMSManagedDevices.Serialization
 
 				foreach (var item in attributes)
 				{
-					namespaceManager.AddNamespace(item.Name.LocalName, item.Value);
+					namespaceManager.AddNamespace(item.Name.Namespace == XNamespace.None ? string.Empty : item.Name.LocalName, item.Value);
 				}
 			}
 		}
