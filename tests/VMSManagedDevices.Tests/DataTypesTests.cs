@@ -11,7 +11,8 @@ namespace VMSManagedDevices.Tests
             var range = Range<float>.FromValues(10, 2);
 
             Assert.Equal((2f, 10f), (range.Min, range.Max));
-            Assert.Equal((2f, 10f), (Range<float>.FromValues(2, 10).Min, Range<float>.FromValues(2, 10).Max));
+            var ordered = Range<float>.FromValues(2, 10);
+            Assert.Equal((2f, 10f), (ordered.Min, ordered.Max));
             Assert.True(range.Contains(2) && range.Contains(10) && range.Contains(5));
             Assert.False(range.Contains(1.99f) || range.Contains(10.01f));
         }
