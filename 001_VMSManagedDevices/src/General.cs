@@ -16,7 +16,7 @@ namespace VMSManagedDevices
         None = 0,
         AudioInput = 0x00000001,
         DigitalInput = 0x00000004,
-        DigitalOutput = 0x00000004,
+        DigitalOutput = 0x00000008,
         Replication = 0x00000010,
         Configuration = 0x00000020,
         VcaRule = 0x00000040,

@@ -86,5 +86,14 @@ namespace VMSManagedDevices.Tests
             Assert.IsType<UnauthorizedException>(caught);
             Assert.Equal(unchecked((int)0x80190191), caught.HResult);
         }
+
+        [Fact]
+        public void EachConfigurationFlagCanBeRequestedAlone()
+        {
+            var bits = ((int[])Enum.GetValues(typeof(ConfigurationFlags))).Where(bit => bit != 0).ToList();
+
+            Assert.All(bits, bit => Assert.Equal(0, bit & (bit - 1)));
+            Assert.Equal(bits.Count, bits.Distinct().Count());
+        }
     }
 }
