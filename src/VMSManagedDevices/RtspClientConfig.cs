@@ -49,23 +49,24 @@ namespace VMSManagedDevices
         /// <summary>
         /// A field-by-field copy, so the copy can be changed without affecting the source.
         /// </summary>
-        public EdgeReplayConfig Clone() => 
-        new EdgeReplayConfig() { RateControl = RateControl, AdjustTime = AdjustTime, TrustTimestamp = TrustTimestamp };
-                /// <summary>
-                /// Two nulls count as equal. A null compared with a non-null value is unequal.
-                /// </summary>
-                public static bool AreEqual(EdgeReplayConfig a, EdgeReplayConfig b)
-{
-    // This check also covers the case where both arguments are null.
-    if (ReferenceEquals(a, b))
-        return true;
-    if (a == null || b == null)
-        return false;
+        public EdgeReplayConfig Clone() =>
+            new EdgeReplayConfig() { RateControl = RateControl, AdjustTime = AdjustTime, TrustTimestamp = TrustTimestamp };
 
-    return a.RateControl == b.RateControl &&
-                  a.AdjustTime == b.AdjustTime &&
-      a.TrustTimestamp == b.TrustTimestamp;
-}
+        /// <summary>
+        /// Two nulls count as equal. A null compared with a non-null value is unequal.
+        /// </summary>
+        public static bool AreEqual(EdgeReplayConfig a, EdgeReplayConfig b)
+        {
+            // This check also covers the case where both arguments are null.
+            if (ReferenceEquals(a, b))
+                return true;
+            if (a == null || b == null)
+                return false;
+
+            return a.RateControl == b.RateControl &&
+                a.AdjustTime == b.AdjustTime &&
+                a.TrustTimestamp == b.TrustTimestamp;
+        }
     }
 
     /// <summary>
@@ -108,15 +109,15 @@ namespace VMSManagedDevices
         /// added here and in AreEqual.
         /// </summary>
         public TransportConfigRtsp Clone() =>
-       new TransportConfigRtsp()
-           {
-            RtpMode = RtpMode, Host = Host, Path = Path, Port = Port, AudioEnabled = AudioEnabled,
-            SubstreamHost = SubstreamHost, SubstreamPath = SubstreamPath, SubstreamPort = SubstreamPort,
-            AudioOutputEnabled = AudioOutputEnabled, AudioOutputHost = AudioOutputHost, AudioOutputPort = AudioOutputPort, AudioOutputPath = AudioOutputPath, AudioOutputRtpMode = AudioOutputRtpMode,
-            MetaStreamEnabled = MetaStreamEnabled, MetaStreamRelayEnabled = MetaStreamRelayEnabled,
-            EdgeReplayConfig = EdgeReplayConfig?.Clone(),
-            Username = Username, Password = Password, RtspOptions = RtspOptions, RtspOptions2 = RtspOptions2
-           };
+            new TransportConfigRtsp()
+            {
+                RtpMode = RtpMode, Host = Host, Path = Path, Port = Port, AudioEnabled = AudioEnabled,
+                SubstreamHost = SubstreamHost, SubstreamPath = SubstreamPath, SubstreamPort = SubstreamPort,
+                AudioOutputEnabled = AudioOutputEnabled, AudioOutputHost = AudioOutputHost, AudioOutputPort = AudioOutputPort, AudioOutputPath = AudioOutputPath, AudioOutputRtpMode = AudioOutputRtpMode,
+                MetaStreamEnabled = MetaStreamEnabled, MetaStreamRelayEnabled = MetaStreamRelayEnabled,
+                EdgeReplayConfig = EdgeReplayConfig?.Clone(),
+                Username = Username, Password = Password, RtspOptions = RtspOptions, RtspOptions2 = RtspOptions2
+            };
 
         /// <summary>
         /// Compares every field. Strings use ordinal comparison, so "Cam" and "cam" differ. Two
