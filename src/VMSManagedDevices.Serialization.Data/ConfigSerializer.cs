@@ -143,7 +143,7 @@ namespace VMSManagedDevices.Serialization
 		public string SetElement(string json, string key, object element)
 		{
 			var jObject = string.IsNullOrEmpty(json)
-				? new JObject(new Dictionary<string, object>())
+				? new JObject()
 				: JObject.Parse(json);
 
 			jObject[key] = JToken.FromObject(element, _jsonSerializer);
@@ -156,7 +156,7 @@ namespace VMSManagedDevices.Serialization
 			try
 			{
 				var jObject = string.IsNullOrEmpty(json)
-					? new JObject(new Dictionary<string, object>())
+					? new JObject()
 					: JObject.Parse(json);
 
 				jObject[key] = JToken.FromObject(element, _jsonSerializer);

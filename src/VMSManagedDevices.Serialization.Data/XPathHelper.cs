@@ -25,9 +25,7 @@ namespace VMSManagedDevices.Serialization
 		/// </summary>
 		public static void AddNamespaces(XElement element, XmlNamespaceManager namespaceManager)
 		{
-			var descendantsAndSelf = element.DescendantsAndSelf();
-
-			foreach (var xElement in descendantsAndSelf)
+			foreach (var xElement in element.DescendantsAndSelf())
 			{
 				var attributes = xElement.Attributes().Where(x => x.IsNamespaceDeclaration);
 
